@@ -1,0 +1,6 @@
+internal enum Mark
+{
+    Cross,
+    Nought,
+    None
+}
