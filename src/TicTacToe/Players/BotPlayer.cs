@@ -53,7 +53,7 @@ class BotPlayer : AbstractPlayer
 
     //PRIVATE METHODS
     // checks current field if it going to win after adding a mark to a cell
-    private bool CheckPossibleWin(Mark[] field, Mark mark)
+    internal static bool CheckPossibleWin(Mark[] field, Mark mark)
     {
         int[] fieldToWin = new int[9];
         for (int i = 0; i < 9; i++)
